@@ -1,8 +1,8 @@
-namespace BelbeVan
+namespace BelbeVan.Class
 {
-    class DesignGrid
+    class InvExpClass
     {
-        public System.Windows.Forms.DataGridView DesignGridView(System.Windows.Forms.DataGridView design)
+        public System.Windows.Forms.DataGridView DesignGrid(System.Windows.Forms.DataGridView design)
         {
             design.Columns[0].Width = 10;
             design.Columns[0].HeaderText = "ItemNo";
