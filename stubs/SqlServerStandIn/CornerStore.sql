@@ -1,0 +1,30 @@
+-- Stand-in for Corner Store's database: the SQL Server stand-in creates it in SQLite when there is none.
+CREATE TABLE DEPARTMENTS (
+    DEPT_ID INT PRIMARY KEY NOT NULL,
+    DEPT_NAME TEXT
+);
+INSERT INTO DEPARTMENTS (DEPT_ID, DEPT_NAME) VALUES (1, 'General'), (2, 'Grocery'), (3, 'Beverages');
+
+CREATE TABLE PRODUCTS (
+    ITEM_NO TEXT PRIMARY KEY NOT NULL,
+    ITEM_NAME TEXT,
+    PRICE REAL,
+    COST REAL,
+    ITEM_STOCK REAL,
+    DEPT_ID INT REFERENCES DEPARTMENTS (DEPT_ID),
+    TAX_RATE1 INT,
+    TAX_RATE2 INT,
+    TAX_RATE3 INT,
+    FIELD9 INT,
+    FIELD10 INT,
+    FIELD11 INT,
+    FIELD12 INT,
+    FIELD13 INT,
+    BULK_PRICE REAL,
+    BULK_QTY REAL,
+    TSDISPLAY INT,
+    FIELD17 INT,
+    FIELD18 INT,
+    CheckIdLevel INT,
+    TagAlongItems INT
+);
