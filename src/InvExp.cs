@@ -1043,7 +1043,7 @@ namespace BelbeVan
         private void HelpBtn_Click(object sender, EventArgs e)
         {
             //Path of the PDF user manual.
-            string PdfDocumentPath = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\UserManuals_HT580.pdf";
+            string PdfDocumentPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "UserManuals_HT580.pdf");
             //Start using the Process Program.
             Process.Start(PdfDocumentPath);
         }
