@@ -279,7 +279,7 @@ namespace SqlServerStandIn
             if (browse)  // base tables and columns, for SqlCommandBuilder
             {
                 var tables = schema.Select(c => c["BaseTableName"] as string).Where(t => t != null).Distinct().ToList();
-                Token(0xA4, () => tables.ForEach(t => { reply.Write((byte)1); reply.Write((ushort)t.Length); reply.Write(Encoding.Unicode.GetBytes(t)); }));
+                Token(0xA4, () => tables.ForEach(t => { reply.Write((byte)1); UsVarChar(t); }));
                 Token(0xA5, () =>
                 {
                     for (int i = 0; i < schema.Count; i++)
@@ -325,8 +325,7 @@ namespace SqlServerStandIn
                 reply.Write(number);
                 reply.Write((byte)1);  // state
                 reply.Write(level);
-                reply.Write((ushort)message.Length);
-                reply.Write(Encoding.Unicode.GetBytes(message));
+                UsVarChar(message);
                 BVarChar("SqlServerStandIn");
                 BVarChar("");
                 reply.Write(1);  // line number
@@ -357,6 +356,12 @@ namespace SqlServerStandIn
         void BVarChar(string s)
         {
             reply.Write((byte)s.Length);
+            reply.Write(Encoding.Unicode.GetBytes(s));
+        }
+
+        void UsVarChar(string s)
+        {
+            reply.Write((ushort)s.Length);
             reply.Write(Encoding.Unicode.GetBytes(s));
         }
 
