@@ -109,7 +109,7 @@ namespace BelbeVan
         private void LoadBT_Click(object sender, EventArgs e)
         {
             string field = "";
-            field = FieldComboBox.SelectedItem.ToString();//File will be read differently, depending on the field set.
+            field = Convert.ToString(FieldComboBox.SelectedItem);//File will be read differently, depending on the field set.
             
             sr = new StreamReader(CSVFileTB.Text); // Create a StreamReader object to read file for Fields Set Information
             switch (field)
@@ -268,7 +268,7 @@ namespace BelbeVan
                 DatabaseConnector.conn.Open();
             }
             string field = "";
-            field = FieldComboBox.SelectedItem.ToString();//Assign the value of combobox to field
+            field = Convert.ToString(FieldComboBox.SelectedItem);//Assign the value of combobox to field
             switch(field)
             {
                 case "1. ItemNo, ItemName, Price, Cost, ItemStock, DeptId, Tax1, Tax2":
@@ -581,6 +581,7 @@ namespace BelbeVan
                               , "Message", System.Windows.Forms.MessageBoxButtons.YesNo
                               , System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                         {
+                            totalDataSet.Tables[0].Clear();     //Count the scans of this file only.
                             copyproductDataSet.Tables[0].Columns.Add("TOTAL_ITEM_NO", typeof(double), "Convert(ITEM_NO,'System.String')");
                             foreach (DataRow copyrow in copyproductDataSet.Tables[0].Rows)
                             {
@@ -686,7 +687,7 @@ namespace BelbeVan
                 DatabaseConnector.conn.Open();
             }
             string field = "";
-            field = FieldComboBox.SelectedItem.ToString();//The ComboBox Value is assigned to the field. 
+            field = Convert.ToString(FieldComboBox.SelectedItem);//The ComboBox Value is assigned to the field. 
             switch(field)
             {
                 case "3. ItemNo, ItemStock":
@@ -855,6 +856,7 @@ namespace BelbeVan
                                 , "Message", System.Windows.Forms.MessageBoxButtons.YesNo
                                 , System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                         {
+                            totalDataSet.Tables[0].Clear();     //Count the scans of this file only.
                             copyproductDataSet.Tables[0].Columns.Add("TOTAL_ITEM_NO", typeof(double), "Convert(ITEM_NO,'System.String')");
                             foreach(DataRow copyrow in copyproductDataSet.Tables[0].Rows)       //Count each Item No in the copyproductDataSet
                             {                                                                   //and add this number with the row into totalDataSet
@@ -954,7 +956,7 @@ namespace BelbeVan
                 DatabaseConnector.conn.Open();
             }
             string field = "";
-            field = FieldComboBox.SelectedItem.ToString();//The ComboBox Value is Assign to the field. 
+            field = Convert.ToString(FieldComboBox.SelectedItem);//The ComboBox Value is Assign to the field. 
             BulkPriceForm BulkPriceInput = new BulkPriceForm();     //Create instance of the bulk price form.
             BulkPriceInput.ShowDialog();                            //display form
             double price = BulkPriceInput.pricechange;              //input given by user

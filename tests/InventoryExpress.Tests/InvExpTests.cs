@@ -71,6 +71,16 @@ namespace BelbeVan.Tests
         }
 
         [Fact]
+        public void ViewAndAddWithNoFieldSetAskForOne()
+        {
+            Find<TextBox>("CSVFileTB").Text = Path.Combine(Folder, "scan.txt");
+            File.WriteAllText(Find<TextBox>("CSVFileTB").Text, "100\n");
+            Assert.Equal(new[] { "Select fields set first." }, Click("LoadDataBT"));
+            Assert.Equal(new[] { "Select Proper Field Option" }, Click("SaveDataBT"));
+            Assert.False(Form.IsDisposed);
+        }
+
+        [Fact]
         public void AddInsertsNewItemsThenAddsTheirStockToTheStockOnHand()
         {
             View(1, "100,Milk,2.5,1.75,10,1,0,1", "200,Bread,3,2,4,2,1,0");
@@ -92,6 +102,10 @@ namespace BelbeVan.Tests
             Assert.Equal(new[] { AddQuestion, "File data added into the Corner Store Database." }, Click("SaveDataBT"));
             Assert.Equal(13.0, Item("100")[2]);
             Assert.Equal(1.0, Item("300")[2]);
+            View(5, "300");
+            Click("SaveDataBT");
+            Assert.Equal(13.0, Item("100")[2]);
+            Assert.Equal(2.0, Item("300")[2]);
         }
 
         [Fact]
