@@ -111,12 +111,12 @@ namespace BelbeVan
             string field = "";
             field = Convert.ToString(FieldComboBox.SelectedItem);//File will be read differently, depending on the field set.
             
-            sr = new StreamReader(CSVFileTB.Text); // Create a StreamReader object to read file for Fields Set Information
             switch (field)
             {
                 case "1. ItemNo, ItemName, Price, Cost, ItemStock, DeptId, Tax1, Tax2":
                     try
                     {
+                        sr = new StreamReader(CSVFileTB.Text); // Create a StreamReader object to read file for Fields Set Information
                         copyproductDataSet.Tables[0].Clear();//On clicking view; data will display in the gridview
                         while ((inputLine = sr.ReadLine()) != null)
                         {
@@ -154,6 +154,7 @@ namespace BelbeVan
                 case "2. ItemNo, ItemName, Price, ItemStock, DeptId":
                     try
                     {
+                        sr = new StreamReader(CSVFileTB.Text);
                         copyproductDataSet.Tables[0].Clear();
                         while ((inputLine = sr.ReadLine()) != null)
                         {
@@ -185,6 +186,7 @@ namespace BelbeVan
                 case "3. ItemNo, ItemStock":
                     try
                     {
+                        sr = new StreamReader(CSVFileTB.Text);
                         copyproductDataSet.Tables[0].Clear();
                         while ((inputLine = sr.ReadLine()) != null)
                         {
@@ -210,6 +212,7 @@ namespace BelbeVan
                 case "4. ItemNo, Price":
                     try
                     {
+                        sr = new StreamReader(CSVFileTB.Text);
                         copyproductDataSet.Tables[0].Clear();
                         while ((inputLine = sr.ReadLine()) != null)
                         {
@@ -235,6 +238,7 @@ namespace BelbeVan
                 case "5. ItemNo":
                     try
                     {
+                        sr = new StreamReader(CSVFileTB.Text);
                         copyproductDataSet.Tables[0].Clear();
                         while ((inputLine = sr.ReadLine()) != null)
                         {
@@ -269,6 +273,7 @@ namespace BelbeVan
             }
             string field = "";
             field = Convert.ToString(FieldComboBox.SelectedItem);//Assign the value of combobox to field
+            ItemName = ""; Price = 0.0; Cost = 0.0; ItemStock = 0.0; DeptId = 1; Tax1 = 0; Tax2 = 0;   //A field that the file lacks is not taken from an earlier item.
             switch(field)
             {
                 case "1. ItemNo, ItemName, Price, Cost, ItemStock, DeptId, Tax1, Tax2":
@@ -306,7 +311,7 @@ namespace BelbeVan
                                 {
                                     System.Data.DataRow foundrow = foundRows[0];
                                     int rowindex = productDataSet.Tables[0].Rows.IndexOf(foundrow);
-                                    int ItemStockunit = Convert.ToInt32(productDataSet.Tables[0].Rows[rowindex]["ITEM_STOCK"].ToString());
+                                    double ItemStockunit = productDataSet.Tables[0].Rows[rowindex]["ITEM_STOCK"] as double? ?? 0.0;
                                     productDataSet.Tables[0].Rows[rowindex]["ITEM_NAME"] = ItemName;
                                     productDataSet.Tables[0].Rows[rowindex]["PRICE"] = Price;
                                     productDataSet.Tables[0].Rows[rowindex]["COST"] = Cost;
@@ -389,7 +394,7 @@ namespace BelbeVan
                                 {
                                     System.Data.DataRow foundrow = foundRows[0];
                                     int rowindex = productDataSet.Tables[0].Rows.IndexOf(foundrow);
-                                    int ItemStockunit = Convert.ToInt32(productDataSet.Tables[0].Rows[rowindex]["ITEM_STOCK"].ToString());
+                                    double ItemStockunit = productDataSet.Tables[0].Rows[rowindex]["ITEM_STOCK"] as double? ?? 0.0;
                                     productDataSet.Tables[0].Rows[rowindex]["ITEM_NAME"] = ItemName;
                                     productDataSet.Tables[0].Rows[rowindex]["PRICE"] = Price;
                                     productDataSet.Tables[0].Rows[rowindex]["DEPT_ID"] = DeptId;
@@ -464,7 +469,7 @@ namespace BelbeVan
                                 {
                                     System.Data.DataRow foundrow = foundRows[0];
                                     int rowindex = productDataSet.Tables[0].Rows.IndexOf(foundrow);
-                                    int ItemStockunit = Convert.ToInt32(productDataSet.Tables[0].Rows[rowindex]["ITEM_STOCK"].ToString());
+                                    double ItemStockunit = productDataSet.Tables[0].Rows[rowindex]["ITEM_STOCK"] as double? ?? 0.0;
                                     productDataSet.Tables[0].Rows[rowindex]["ITEM_STOCK"] = ItemStock + ItemStockunit;
                                     adapter.UpdateCommand = builder.GetUpdateCommand();
                                     adapter.Update(productDataSet, "PRODUCTS");
@@ -536,7 +541,7 @@ namespace BelbeVan
                                 {
                                     System.Data.DataRow foundrow = foundRows[0];
                                     int rowindex = productDataSet.Tables[0].Rows.IndexOf(foundrow);
-                                    int ItemStockunit = Convert.ToInt32(productDataSet.Tables[0].Rows[rowindex]["ITEM_STOCK"].ToString());
+                                    double ItemStockunit = productDataSet.Tables[0].Rows[rowindex]["ITEM_STOCK"] as double? ?? 0.0;
                                     productDataSet.Tables[0].Rows[rowindex]["PRICE"] = Price;
                                     adapter.UpdateCommand = builder.GetUpdateCommand();
                                     adapter.Update(productDataSet, "PRODUCTS");
@@ -628,7 +633,7 @@ namespace BelbeVan
                                 {
                                     System.Data.DataRow foundrow = foundRows[0];
                                     int rowindex = productDataSet.Tables[0].Rows.IndexOf(foundrow);
-                                    int ItemStockunit = Convert.ToInt32(productDataSet.Tables[0].Rows[rowindex]["ITEM_STOCK"].ToString());
+                                    double ItemStockunit = productDataSet.Tables[0].Rows[rowindex]["ITEM_STOCK"] as double? ?? 0.0;
                                     productDataSet.Tables[0].Rows[rowindex]["ITEM_STOCK"] = ItemStock + ItemStockunit;
                                     adapter.UpdateCommand = builder.GetUpdateCommand();
                                     adapter.Update(productDataSet, "PRODUCTS");
@@ -688,6 +693,7 @@ namespace BelbeVan
             }
             string field = "";
             field = Convert.ToString(FieldComboBox.SelectedItem);//The ComboBox Value is assigned to the field. 
+            ItemStock = 0.0; DeptId = 1;   //A field that the file lacks is not taken from an earlier item.
             switch(field)
             {
                 case "3. ItemNo, ItemStock":
@@ -697,6 +703,7 @@ namespace BelbeVan
                                     , "Message", System.Windows.Forms.MessageBoxButtons.YesNo
                                     , System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                         {
+                            totalDataSet.Tables[0].Clear();     //Sum the stock of this file only.
                             copyproductDataSet.Tables[0].Columns.Add("TOTAL_STOCK", typeof(double), "Convert(ITEM_STOCK,'System.Double')");
                             foreach (DataRow copyrow in copyproductDataSet.Tables[0].Rows)
                             {
@@ -708,16 +715,16 @@ namespace BelbeVan
                                 if (copyrow[5] != DBNull.Value) deptid = Convert.ToInt32(copyrow[5]);
                                 if (copyrow[6] != DBNull.Value) Tax1 = Convert.ToInt16(copyrow[6]);
                                 if (copyrow[7] != DBNull.Value) Tax2 = Convert.ToInt16(copyrow[7]);
-                                if (copyproductDataSet.Tables[0].Select(string.Format("ITEM_NO = '{0}'", itemno)).Length == 0)
+                                if (totalDataSet.Tables[0].Select(string.Format("ITEM_NO = '{0}'", itemno)).Length == 0)
                                 {
                                     totalStock = Convert.ToDouble(copyproductDataSet.Tables[0].Compute("SUM(TOTAL_STOCK)", string.Format("ITEM_NO = '{0}'", itemno)));
-                                    copyproductDataSet.Tables[0].Rows.Add(itemno, itemname, price, cost, totalStock, deptid, Tax1, Tax2);
+                                    totalDataSet.Tables[0].Rows.Add(itemno, itemname, price, cost, totalStock, deptid, Tax1, Tax2);
                                 }
                             }
                             copyproductDataSet.Tables[0].Columns.Remove("TOTAL_STOCK");
-                            foreach (DataRow totalrow in copyproductDataSet.Tables[0].Rows)
+                            foreach (DataRow totalrow in totalDataSet.Tables[0].Rows)
                             {
-                                // Get the values of selected row from the copyproductDataSet
+                                // Get the values of selected row from the totalDataSet
                                 if (totalrow[0] != DBNull.Value) itemno = Convert.ToString(totalrow[0]);
                                 if (totalrow[1] != DBNull.Value) itemname = Convert.ToString(totalrow[1]);
                                 if (totalrow[2] != DBNull.Value) price = Convert.ToDouble(totalrow[2]);

@@ -64,10 +64,13 @@ namespace BelbeVan.Tests
         }
 
         [Fact]
-        public void ViewOfAMalformedLineSaysSo()
+        public void ViewOfAMalformedLineOrNoFileSaysSo()
         {
             var shown = View(1, "100,Milk,two dollars,1,10,1,0,1");
             Assert.StartsWith("Error in displaying data from the file.", Assert.Single(shown));
+            Find<TextBox>("CSVFileTB").Text = "";
+            Assert.StartsWith("Error in displaying data from the file.", Assert.Single(Click("LoadDataBT")));
+            Assert.False(Form.IsDisposed);
         }
 
         [Fact]
@@ -91,6 +94,19 @@ namespace BelbeVan.Tests
             Click("SaveDataBT");
             Assert.Equal(20.0, Item("100")[2]);
             Assert.Equal(8.0, Item("200")[2]);
+        }
+
+        [Fact]
+        public void AddOfAStockFileAddsToAnyStockOnHandAndInsertsNewItemsWithNoOtherItemsValues()
+        {
+            View(1, "100,Milk,2.5,1.75,0.5,1,0,1", "200,Bread,3,2,4,2,1,0");
+            Click("SaveDataBT");
+            Sql("UPDATE PRODUCTS SET ITEM_STOCK = NULL WHERE ITEM_NO = '200'");
+            View(3, "100,2", "200,3", "900,5");
+            Assert.Equal(new[] { AddQuestion, "File data added into the Corner Store Database." }, Click("SaveDataBT"));
+            Assert.Equal(2.5, Item("100")[2]);
+            Assert.Equal(3.0, Item("200")[2]);
+            Assert.Equal(new object[] { "", 0.0, 5.0, 1 }, Item("900"));
         }
 
         [Fact]
@@ -121,10 +137,11 @@ namespace BelbeVan.Tests
         {
             View(1, "100,Milk,2.5,1.75,10,1,0,1", "200,Bread,3,2,4,2,1,0");
             Click("SaveDataBT");
-            View(4, "100,2.99");
+            View(4, "100,2.99", "800,1.5");
             Assert.Equal(new[] { UpdateQuestion, "Price of the inventory item have been replaced successfully with file data." }, Click("ReplaceBT"));
             Assert.Equal(new object[] { "Milk", 2.99, 10.0, 1 }, Item("100"));
             Assert.Equal(3.0, Item("200")[1]);
+            Assert.Equal(new object[] { "", 1.5, 0.0, 1 }, Item("800"));
         }
 
         [Fact]
@@ -132,9 +149,10 @@ namespace BelbeVan.Tests
         {
             View(1, "100,Milk,2.5,1.75,10,1,0,1", "200,Bread,3,2,4,2,1,0");
             Click("SaveDataBT");
-            View(3, "100,3");
+            View(3, "100,3", "200,5", "100,4");
             Click("ReplaceBT");
-            Assert.Equal(3.0, Item("100")[2]);
+            Assert.Equal(7.0, Item("100")[2]);
+            Assert.Equal(5.0, Item("200")[2]);
             View(5, "200", "200");
             Assert.Equal(new[] { UpdateQuestion, "Item Stock of inventory item have been replaced successfully with the file data." }, Click("ReplaceBT"));
             Assert.Equal(2.0, Item("200")[2]);
