@@ -8,17 +8,17 @@ namespace BelbeVan
     {
         private static string connectionString;
         public static SqlConnection conn;
-        public static void Show1(string[] sample)
+        public static void BuildConnection(string[] serverVariables)
         {
-            int length = sample.Length;
+            int length = serverVariables.Length;
             if (length > 0)
             {
-                string connectiontype = sample[2];
+                string connectiontype = serverVariables[2];
                 if (connectiontype.Equals("1"))
                 {
                     SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
-                    builder.DataSource = sample[0] ?? "";
-                    builder.InitialCatalog = sample[1] ?? "";
+                    builder.DataSource = serverVariables[0] ?? "";
+                    builder.InitialCatalog = serverVariables[1] ?? "";
                     builder.IntegratedSecurity = true;
                     connectionString = builder.ConnectionString;
                     conn = new SqlConnection(connectionString);                 
@@ -27,11 +27,11 @@ namespace BelbeVan
                 else if (connectiontype.Equals("2"))
                 {
                     SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
-                    builder.DataSource = sample[0] ?? "";
-                    builder.InitialCatalog = sample[1] ?? "";
+                    builder.DataSource = serverVariables[0] ?? "";
+                    builder.InitialCatalog = serverVariables[1] ?? "";
                     builder.PersistSecurityInfo = true;
-                    builder.UserID = sample[3] ?? "";
-                    builder.Password = sample[4] ?? "";
+                    builder.UserID = serverVariables[3] ?? "";
+                    builder.Password = serverVariables[4] ?? "";
                     connectionString = builder.ConnectionString;
                     conn = new SqlConnection(connectionString);                 
                 }

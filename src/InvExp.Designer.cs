@@ -266,7 +266,7 @@ namespace BelbeVan
             this.LoadDataDatabase.TabIndex = 12;
             this.LoadDataDatabase.Text = "Inventory Lookup";
             this.LoadDataDatabase.UseVisualStyleBackColor = false;
-            this.LoadDataDatabase.Click += new System.EventHandler(this.LoadDataDatabase_Click_1);
+            this.LoadDataDatabase.Click += new System.EventHandler(this.LoadDataDatabase_Click);
             // 
             // BulkBtn
             // 

@@ -51,7 +51,7 @@ namespace BelbeVan
             RegistryKey rkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\CornerStore");//Get registry
             string[] serverVariables;
             serverVariables = (string[])rkey.GetValue("DBVariables");
-            DatabaseConnector.Show1(serverVariables);
+            DatabaseConnector.BuildConnection(serverVariables);
             DatabaseConnector.conn.Open();
             productDataSet = new ProductDataSet();
             System.Data.DataTable product = productDataSet.Tables[0];
@@ -1017,7 +1017,7 @@ namespace BelbeVan
             }
         }
 
-        private void LoadDataDatabase_Click_1(object sender, EventArgs e)
+        private void LoadDataDatabase_Click(object sender, EventArgs e)
         {
             try
             {
