@@ -54,12 +54,9 @@ namespace BelbeVan
             DatabaseConnector.BuildConnection(serverVariables);
             DatabaseConnector.conn.Open();
             productDataSet = new ProductDataSet();
-            System.Data.DataTable product = productDataSet.Tables[0];
             
-            copyproductDataSet = new DataSet();
             copyproductDataSet = productDataSet.Clone();
             
-            totalDataSet = new DataSet();
             totalDataSet = productDataSet.Clone();
         }
 
@@ -76,7 +73,7 @@ namespace BelbeVan
             file_selected.RestoreDirectory = true;
             if (file_selected.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                CSVFileTB.Text = file_selected.FileName.ToString();//Assign path of the file selected to the TextBox on the Form.
+                CSVFileTB.Text = file_selected.FileName;//Assign path of the file selected to the TextBox on the Form.
             }
         }
 
@@ -84,8 +81,7 @@ namespace BelbeVan
         {
             //Assign labelpanel visible as true when Combo box will change.
             labelpanel.Visible = true;
-            string field = "";
-            field = FieldComboBox.SelectedItem.ToString();//If Combobox value changed; short message will be displayed.
+            string field = FieldComboBox.SelectedItem.ToString();//If Combobox value changed; short message will be displayed.
 
             if (field == "1. ItemNo, ItemName, Price, Cost, ItemStock, DeptId, Tax1, Tax2")
                 messagelabel.Text = "Selected file should also contain 7 Fields.";
@@ -108,8 +104,7 @@ namespace BelbeVan
 
         private void LoadBT_Click(object sender, EventArgs e)
         {
-            string field = "";
-            field = Convert.ToString(FieldComboBox.SelectedItem);//File will be read differently, depending on the field set.
+            string field = Convert.ToString(FieldComboBox.SelectedItem);//File will be read differently, depending on the field set.
             
             switch (field)
             {
@@ -121,8 +116,8 @@ namespace BelbeVan
                         while ((inputLine = sr.ReadLine()) != null)
                         {
                             arg = inputLine.Split(',');
-                            ItemNo = Convert.ToString(arg[0]);
-                            ItemName = Convert.ToString(arg[1]);
+                            ItemNo = arg[0];
+                            ItemName = arg[1];
                             Price = Convert.ToDouble(arg[2]);
                             Cost = Convert.ToDouble(arg[3]);
                             ItemStock = Convert.ToDouble(arg[4]);
@@ -159,8 +154,8 @@ namespace BelbeVan
                         while ((inputLine = sr.ReadLine()) != null)
                         {
                             arg = inputLine.Split(',');
-                            ItemNo = Convert.ToString(arg[0]);
-                            ItemName = Convert.ToString(arg[1]);
+                            ItemNo = arg[0];
+                            ItemName = arg[1];
                             Price = Convert.ToDouble(arg[2]);
                             ItemStock = Convert.ToDouble(arg[3]);
                             DeptId = Convert.ToInt32(arg[4]);
@@ -191,7 +186,7 @@ namespace BelbeVan
                         while ((inputLine = sr.ReadLine()) != null)
                         {
                             arg = inputLine.Split(',');
-                            ItemNo = Convert.ToString(arg[0]);
+                            ItemNo = arg[0];
                             ItemStock = Convert.ToDouble(arg[1]);
                             row = copyproductDataSet.Tables[0].NewRow();
                             row["ITEM_NO"] = ItemNo;
@@ -217,7 +212,7 @@ namespace BelbeVan
                         while ((inputLine = sr.ReadLine()) != null)
                         {
                             arg = inputLine.Split(',');
-                            ItemNo = Convert.ToString(arg[0]);
+                            ItemNo = arg[0];
                             Price = Convert.ToDouble(arg[1]);
                             row = copyproductDataSet.Tables[0].NewRow();
                             row["ITEM_NO"] = ItemNo;
@@ -243,7 +238,7 @@ namespace BelbeVan
                         while ((inputLine = sr.ReadLine()) != null)
                         {
                             arg = inputLine.Split(',');
-                            ItemNo = Convert.ToString(arg[0]);
+                            ItemNo = arg[0];
                             row = copyproductDataSet.Tables[0].NewRow();
                             row["ITEM_NO"] = ItemNo;
                             copyproductDataSet.Tables[0].Rows.Add(row);
@@ -271,8 +266,7 @@ namespace BelbeVan
             {
                 DatabaseConnector.conn.Open();
             }
-            string field = "";
-            field = Convert.ToString(FieldComboBox.SelectedItem);//Assign the value of combobox to field
+            string field = Convert.ToString(FieldComboBox.SelectedItem);//Assign the value of combobox to field
             ItemName = ""; Price = 0.0; Cost = 0.0; ItemStock = 0.0; DeptId = 1; Tax1 = 0; Tax2 = 0;   //A field that the file lacks is not taken from an earlier item.
             switch(field)
             {
@@ -304,8 +298,7 @@ namespace BelbeVan
                                 
                                 System.Data.DataRow[] foundRows;
                                 foundRows = productDataSet.Tables[0].Select("ITEM_NO = '" + ItemNo + "'");  //Find rows with given ItemNo in database.
-                                int icount=0;
-                                icount = foundRows.Length;  //Find total number of rows found.
+                                int icount = foundRows.Length;  //Find total number of rows found.
                                 
                                 if (icount != 0)            //if rows with given ItemNo found;Update the Information with Given Values.
                                 {
@@ -387,8 +380,7 @@ namespace BelbeVan
 
                                 System.Data.DataRow[] foundRows;
                                 foundRows = productDataSet.Tables[0].Select("ITEM_NO = '" + ItemNo + "'");  //Find rows with given ItemNo in database.
-                                int icount = 0;
-                                icount = foundRows.Length;  //Find total number of rows found.
+                                int icount = foundRows.Length;  //Find total number of rows found.
 
                                 if (icount != 0)            //if rows with given ItemNo found;Update the Information with Given Values.
                                 {
@@ -462,8 +454,7 @@ namespace BelbeVan
 
                                 System.Data.DataRow[] foundRows;
                                 foundRows = productDataSet.Tables[0].Select("ITEM_NO = '" + ItemNo + "'");  //Find rows with given ItemNo in database.
-                                int icount = 0;
-                                icount = foundRows.Length;  //Find total number of rows found.
+                                int icount = foundRows.Length;  //Find total number of rows found.
 
                                 if (icount != 0)            //if rows with given ItemNo found;Update the Information with Given Values.
                                 {
@@ -534,14 +525,12 @@ namespace BelbeVan
 
                                 System.Data.DataRow[] foundRows;
                                 foundRows = productDataSet.Tables[0].Select("ITEM_NO = '" + ItemNo + "'");  //Find rows with given ItemNo in database.
-                                int icount = 0;
-                                icount = foundRows.Length;  //Find total number of rows found.
+                                int icount = foundRows.Length;  //Find total number of rows found.
 
                                 if (icount != 0)            //if rows with given ItemNo found;Update the Information with Given Values.
                                 {
                                     System.Data.DataRow foundrow = foundRows[0];
                                     int rowindex = productDataSet.Tables[0].Rows.IndexOf(foundrow);
-                                    double ItemStockunit = productDataSet.Tables[0].Rows[rowindex]["ITEM_STOCK"] as double? ?? 0.0;
                                     productDataSet.Tables[0].Rows[rowindex]["PRICE"] = Price;
                                     adapter.UpdateCommand = builder.GetUpdateCommand();
                                     adapter.Update(productDataSet, "PRODUCTS");
@@ -601,7 +590,7 @@ namespace BelbeVan
                                 if (totalDataSet.Tables[0].Select(string.Format("ITEM_NO = '{0}'", ItemNo)).Length == 0)
                                 {
                                     totalItemNo = Convert.ToDouble(copyproductDataSet.Tables[0].Compute("COUNT(TOTAL_ITEM_NO)", string.Format("ITEM_NO = '{0}'", ItemNo)));
-                                    totalDataSet.Tables[0].Rows.Add(ItemNo, ItemName, Price, Cost, totalItemNo.ToString(), DeptId, Tax1, Tax2);
+                                    totalDataSet.Tables[0].Rows.Add(ItemNo, ItemName, Price, Cost, totalItemNo, DeptId, Tax1, Tax2);
                                 }
 
                             }
@@ -626,8 +615,7 @@ namespace BelbeVan
 
                                 System.Data.DataRow[] foundRows;
                                 foundRows = productDataSet.Tables[0].Select("ITEM_NO = '" + ItemNo + "'");  //Find rows with given ItemNo in database.
-                                int icount = 0;
-                                icount = foundRows.Length;  //Find total number of rows found.
+                                int icount = foundRows.Length;  //Find total number of rows found.
 
                                 if (icount != 0)            //if rows with given ItemNo found;Update the Information with Given Values.
                                 {
@@ -691,8 +679,7 @@ namespace BelbeVan
             {
                 DatabaseConnector.conn.Open();
             }
-            string field = "";
-            field = Convert.ToString(FieldComboBox.SelectedItem);//The ComboBox Value is assigned to the field. 
+            string field = Convert.ToString(FieldComboBox.SelectedItem);//The ComboBox Value is assigned to the field. 
             ItemStock = 0.0; DeptId = 1;   //A field that the file lacks is not taken from an earlier item.
             switch(field)
             {
@@ -742,8 +729,7 @@ namespace BelbeVan
 
                                 System.Data.DataRow[] foundRows;
                                 foundRows = productDataSet.Tables[0].Select("ITEM_NO = '" + itemno + "'");  //Find rows with given ItemNo in Database
-                                int icount = 0;
-                                icount = foundRows.Length;  //Find total no. of rows found.
+                                int icount = foundRows.Length;  //Find total no. of rows found.
 
                                 if (icount != 0) //If rows with given ItemNo found; update the information with given values.
                                 {
@@ -812,8 +798,7 @@ namespace BelbeVan
 
                                 System.Data.DataRow[] foundRows;
                                 foundRows = productDataSet.Tables[0].Select("ITEM_NO = '" + itemno + "'");  //Find rows with given ItemNo in Database
-                                int icount = 0;
-                                icount = foundRows.Length;  //Find total no. of rows found.
+                                int icount = foundRows.Length;  //Find total no. of rows found.
 
                                 if (icount != 0) //If rows with given ItemNo found; update the information with given values.
                                 {
@@ -901,8 +886,7 @@ namespace BelbeVan
 
                                 System.Data.DataRow[] foundRows;
                                 foundRows = productDataSet.Tables[0].Select("ITEM_NO = '" + itemno + "'");  //Find rows with given ItemNo in Database
-                                int icount = 0;
-                                icount = foundRows.Length;  //Find total no. of rows found.
+                                int icount = foundRows.Length;  //Find total no. of rows found.
 
                                 if (icount != 0)    //If rows with given ItemNo found; update the information with given values.
                                 {
@@ -962,8 +946,7 @@ namespace BelbeVan
             {
                 DatabaseConnector.conn.Open();
             }
-            string field = "";
-            field = Convert.ToString(FieldComboBox.SelectedItem);//The ComboBox Value is Assign to the field. 
+            string field = Convert.ToString(FieldComboBox.SelectedItem);//The ComboBox Value is Assign to the field. 
             BulkPriceForm BulkPriceInput = new BulkPriceForm();     //Create instance of the bulk price form.
             BulkPriceInput.ShowDialog();                            //display form
             double price = BulkPriceInput.pricechange;              //input given by user
@@ -986,8 +969,7 @@ namespace BelbeVan
 
                                 System.Data.DataRow[] foundRows;
                                 foundRows = productDataSet.Tables[0].Select("ITEM_NO = '" + ItemNo + "'");  //Find rows with given ItemNo in Database
-                                int icount = 0;
-                                icount = foundRows.Length;  //Find total no. of rows found.
+                                int icount = foundRows.Length;  //Find total no. of rows found.
 
                                 if (icount != 0)            //if rows with given ItemNo found;Update the Information with Given Values.
                                 {
@@ -1024,9 +1006,7 @@ namespace BelbeVan
                 dataGridView2.Refresh();
                 string SQLString = "SELECT * FROM PRODUCTS";                    //Show Inventory Lookup Data
                 SqlDataAdapter adapter = new SqlDataAdapter(SQLString, DatabaseConnector.conn);
-                SqlCommandBuilder builder = new SqlCommandBuilder(adapter);
-                System.Data.DataTable prod = new System.Data.DataTable();
-                prod = productDataSet.Tables[0].Clone();//Clone the Given row of schema.
+                System.Data.DataTable prod = productDataSet.Tables[0].Clone();//Clone the Given row of schema.
                 adapter.Fill(prod);
                 dataGridView2.DataSource = prod;
                 InvExpClass display = new InvExpClass();
