@@ -102,7 +102,7 @@ namespace BelbeVan
             this.FieldComboBox.Name = "FieldComboBox";
             this.FieldComboBox.Size = new System.Drawing.Size(432, 26);
             this.FieldComboBox.TabIndex = 18;
-            this.FieldComboBox.SelectedIndexChanged += new System.EventHandler(this.FieldComboBox_TextChanged);
+            this.FieldComboBox.SelectedIndexChanged += new System.EventHandler(this.FieldComboBox_SelectedIndexChanged);
             // 
             // dataGridView1
             // 

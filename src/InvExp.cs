@@ -77,7 +77,7 @@ namespace BelbeVan
             }
         }
 
-        private void FieldComboBox_TextChanged(object sender, EventArgs e)
+        private void FieldComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             //Assign labelpanel visible as true when Combo box will change.
             labelpanel.Visible = true;
